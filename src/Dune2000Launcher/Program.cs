@@ -15,8 +15,6 @@ namespace Dune2000Launcher
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new LauncherForm());
         }
     }

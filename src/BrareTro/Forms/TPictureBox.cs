@@ -24,7 +24,7 @@ namespace BrareTro.Forms
             set
             {
                 BorderColor_ = value;
-                base.Invalidate();
+                base.Refresh();
             }
         }
 
@@ -39,7 +39,7 @@ namespace BrareTro.Forms
             set
             {
                 BorderColorHover_ = value;
-                base.Invalidate();
+                base.Refresh();
             }
         }
 
@@ -54,7 +54,7 @@ namespace BrareTro.Forms
             set
             {
                 LabelColor_ = value;
-                base.Invalidate();
+                base.Refresh();
             }
         }
 
@@ -69,7 +69,7 @@ namespace BrareTro.Forms
             set
             {
                 LabelColorHover_ = value;
-                base.Invalidate();
+                base.Refresh();
             }
         }
 
@@ -83,7 +83,7 @@ namespace BrareTro.Forms
             set
             {
                 LabelFont_ = value;
-                base.Invalidate();
+                base.Refresh();
             }
         }
 
