@@ -199,7 +199,7 @@ namespace Dune2000Launcher
             this.Dunebutton.TabStop = false;
             this.Dunebutton.TBackgroundImage = ((System.Drawing.Image)(resources.GetObject("Dunebutton.TBackgroundImage")));
             this.Dunebutton.TBackgroundImageHover = ((System.Drawing.Image)(resources.GetObject("Dunebutton.TBackgroundImageHover")));
-            this.Dunebutton.Click += new System.EventHandler(this.tPictureBox1_Click);
+            this.Dunebutton.Click += new System.EventHandler(this.Dunebutton_Click);
             // 
             // LauncherForm
             // 

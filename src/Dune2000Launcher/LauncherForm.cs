@@ -119,7 +119,7 @@ namespace Dune2000Launcher
         /// <summary>
         /// Handles Dunebutton's click and starts the game itself.
         /// </summary>
-        private void tPictureBox1_Click(object sender, EventArgs e)
+        private void Dunebutton_Click(object sender, EventArgs e)
         {
             try
             {
